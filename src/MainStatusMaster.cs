@@ -200,6 +200,12 @@ public class MainStatusMaster : MonoBehaviour {
 	public static float audio_volume_BGM = 0.5f;
 	public static float audio_volume_SE = 0.4f;
 
+	//設定のオン・オフの値（0がオン、1がオフ）
+	public static class SettingOnOff
+	{
+		public const int OnOff_Off = 1;
+	}
+
 	//ダメージテキスト表示オンオフ
 	public static int setting_damageText_on_off = 0;
 
