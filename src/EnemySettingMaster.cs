@@ -93,7 +93,7 @@ public class EnemySettingMaster : MonoBehaviour
             //　HPからダメージを減算
             enemy_hp_gage -= damage;
             //　テキストも表示させる
-            HP_Gage_Text.text = TextAllPreview.TextSplit(enemy_hp_gage) + " HP";
+            HP_Gage_Text.text = TextAllPreview.TextSplit(System.Math.Floor(enemy_hp_gage)) + " HP";
         }
         //　ゲージが"0以下"になると
         if(enemy_hp_gage<=0){

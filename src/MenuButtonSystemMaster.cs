@@ -742,6 +742,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			}
 			
 			string[] name_compare = new string[select_count];
+			int[] index_compare = new int[select_count];
 			int compare_count = 0;
 			
 			for(int i = 0; i < name_select.Length; i++)
@@ -749,6 +750,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 				if(flag[i] == 1)
 				{
 					name_compare[compare_count] = monster_name[i];
+					index_compare[compare_count] = i;
 					
 					compare_count++;
 				}
@@ -756,11 +758,10 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			
 			int name_compare_select = Random.Range(0,name_compare.Length);
 			
-			// movie_name_set holds the index into the filtered candidate list, not into the full
-			// 18-name list. For example, if only characters 0, 2 and 5 qualify, a pick of 1 stores
-			// 1 while the name shown is monster_name[2]. LevelUp_5_Button later receives this
-			// value.
-			movie_name_set = name_compare_select;
+			// movie_name_set holds the picked character's own number in the full 18-name list. For
+			// example, if only characters 0, 2 and 5 qualify, a pick of 1 stores 2, the number of
+			// the name shown. LevelUp_5_Button later receives this value.
+			movie_name_set = index_compare[name_compare_select];
 			movie_name_string = name_compare[name_compare_select];
 			
 			Menu_Movie_Text[0].text = "動画を視聴すると\n『" + movie_name_string + "のレベルが5上昇』";

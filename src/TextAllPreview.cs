@@ -24,7 +24,7 @@ public static class BigNumberUtil
         {
             bi = bi.Substring(0, length - 3);
             num++;
-            return ToBigNumber(bi, num + 1);
+            return ToBigNumber(bi, num);
         }
 
         if (num != 0 && num % 2 == 0)
