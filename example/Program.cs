@@ -132,6 +132,8 @@ public static class Program
                 state += " value=" + slider.value.ToString(CultureInfo.InvariantCulture);
             if (renderer != null)
                 state += " sprite=" + (renderer.sprite != null ? renderer.sprite.name : "none");
+            if (gameObject.transform.position != Vector3.zero)
+                state += " at " + gameObject.transform.position;
             Console.WriteLine(state);
         }
     }

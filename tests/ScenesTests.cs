@@ -38,4 +38,64 @@ public class ScenesTests
         Assert.False(Game.Find("MenuButtonSystemMaster.TutorialStartSaveNo").activeSelf);
         Assert.Empty(Player.Errors);
     }
+
+    [Fact]
+    public void SaveIsWrittenOnPauseAndQuitAndOutlivesTheProgram()
+    {
+        Game.NewMain();
+        Player.Pause(false);
+        Assert.Equal(string.Empty, PlayerPrefs.GetString("saveDate"));
+        Player.Pause(true);
+        Assert.NotEqual(string.Empty, PlayerPrefs.GetString("saveDate"));
+        CoinGetMaster.coin = 777;
+        Game.Restart();
+        Assert.Equal(777m, CoinGetMaster.coin);
+    }
+
+    [Theory]
+    [InlineData(10, "プレイ外で 30 コイン獲得")]
+    [InlineData(4, null)]
+    public void ASaveFiveMinutesToTwoHoursOldGrantsCoinsOnStart(int minutesAway, string notice)
+    {
+        Game.NewMain();
+        Game.Restart(() =>
+        {
+            string[] fields = PlayerPrefs.GetString("saveDate").Split(',');
+            fields[fields.Length - 3] = System.DateTime.Now.AddMinutes(-minutesAway).ToString();
+            PlayerPrefs.SetString("saveDate", string.Join(",", fields));
+        });
+        Assert.Equal(notice != null, Game.Find("MainStatusMaster.PlayNoCoin_Obj").activeSelf);
+        if (notice == null)
+            return;
+        Assert.Equal(notice, Game.Text("MainStatusMaster.PlayNoCoin_Text"));
+        Assert.Equal(30m, CoinGetMaster.coin);
+        Player.Run(5.6);
+        Assert.False(Game.Find("MainStatusMaster.PlayNoCoin_Obj").activeSelf);
+    }
+
+    [Fact]
+    public void BeatingTheStage500BossFadesToTheEndingAndBackToStart()
+    {
+        Game.Fresh();
+        MainStatusMaster.stage = 500;
+        EnemySettingMaster.enemy_count = 10;
+        Player.LoadScene("Main");
+        Player.Frame();
+        EnemySettingMaster enemy = Game.Get<EnemySettingMaster>();
+        enemy.BossBattleStart_Button();
+        Player.Run(1);
+        enemy.AttackDamage(enemy.enemy_hp_gage);
+        Player.Run(3);
+        Assert.Equal(0.5f, Game.Find("ScreenFadeManager").GetComponent<UnityEngine.UI.Image>().color.a, 1);
+        Player.Run(3.1);
+        Assert.Equal("End", Player.SceneName);
+        Assert.Equal("501", PlayerPrefs.GetString("saveDate").Split(',')[14]);
+        Assert.False(Game.Find("EndGame.ReStartButton_Obj").activeSelf);
+        Player.Run(6.1);
+        Assert.True(Game.Find("EndGame.ReStartButton_Obj").activeSelf);
+        Game.Get<EndGame>().ReStart_Button();
+        Player.Frame();
+        Assert.Equal("Start", Player.SceneName);
+        Assert.Empty(Player.Errors);
+    }
 }
