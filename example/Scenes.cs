@@ -33,7 +33,7 @@ public static class Scenes
     static readonly HashSet<string> Shown = new HashSet<string>
     {
         "EnemySettingMaster.Enemy_Obj", "FullAttackModeSystem.FullAttackGage_Master[0]",
-        "CoinGetMaster.MasterCoin_UI_Obj", "DiamondGetMaster.Diamond_Obj", "AttackDamagePreview.Canvas_Obj",
+        "CoinGetMaster.MasterCoin_UI_Obj", "DiamondGetMaster.Diamond_Obj", "AttackDamagePreview.Canvas_Obj", "FullAttackModeSystem.Combo_Obj",
     };
 
     // GameObjects that the scripts call GetComponent on carry that component.
