@@ -1,6 +1,7 @@
 // Plays the Unity player's part: builds the scenes, runs the frames, and takes a player's input as
 // typed commands, one a line (see README.md).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +12,18 @@ using UnityPlayer;
 public static class Program
 {
     const string Usage = "commands: wait SECONDS | click CLASS.METHOD [N] | slider NAME VALUE | tap X Y | key KEY | net on|off | pause | resume | quit | show [TEXT] | exit";
+
+    // The scene's buttons that press these methods, one for each number: a press on a button that
+    // is not interactable does nothing.
+    static readonly Dictionary<string, string> Buttons = new Dictionary<string, string>
+    {
+        { "MainStatusMaster.LevelUp_1_Button", "MenuButtonSystemMaster.LevelUpMenuButton" },
+        { "MainStatusMaster.SkillLevelUp_Button", "MenuButtonSystemMaster.SkillLevelUpMenuButton" },
+        { "MainStatusMaster.ItemGet_Button", "MenuButtonSystemMaster.ItemMenuButton" },
+        { "MainStatusMaster.DiamondBonus_Button", "MenuButtonSystemMaster.PrivilegeMenuButton" },
+        { "MenuButtonSystemMaster.TrophyDiamondGet_Button", "MenuButtonSystemMaster.TrophyDiamondGetButton" },
+        { "MainAttackMaster.SkillAttack_Button", "MainStatusMaster.SkillIconButton" },
+    };
 
     public static void Main()
     {
@@ -100,6 +113,15 @@ public static class Program
         {
             Console.WriteLine(target + " takes " + method.GetParameters().Length + " number(s)");
             return;
+        }
+        if (Buttons.TryGetValue(target, out string buttons))
+        {
+            Button button = Player.Objects.FirstOrDefault(o => o.name == buttons + "[" + argument + "]")?.GetComponent<Button>();
+            if (button != null && !button.interactable)
+            {
+                Console.WriteLine(button.name + " is not interactable");
+                return;
+            }
         }
         try
         {

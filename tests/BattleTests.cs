@@ -84,10 +84,7 @@ public class BattleTests
     [Fact]
     public void TheBossComesAtTenDefeatsAndBeatingItAdvancesTheStage()
     {
-        Game.Fresh();
-        EnemySettingMaster.enemy_count = 9;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { EnemySettingMaster.enemy_count = 9; });
         EnemySettingMaster enemy = Game.Get<EnemySettingMaster>();
         enemy.AttackDamage(1000);
         Assert.Equal("10/10", Game.Text("EnemySettingMaster.EnemyCount_Text"));
@@ -103,10 +100,7 @@ public class BattleTests
     [Fact]
     public void TheTimeLimitOrTheBackButtonFailsTheBossAndStartTriesAgain()
     {
-        Game.Fresh();
-        EnemySettingMaster.enemy_count = 9;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { EnemySettingMaster.enemy_count = 9; });
         EnemySettingMaster enemy = Game.Get<EnemySettingMaster>();
         enemy.AttackDamage(1000);
         Player.Run(61);

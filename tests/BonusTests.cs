@@ -58,10 +58,7 @@ public class BonusTests
     [Fact]
     public void BoostsSpendDiamondsAndARunningOneResumesAfterAReload()
     {
-        Game.Fresh();
-        DiamondGetMaster.diamond = 500;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { DiamondGetMaster.diamond = 500; });
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         Player.Online = false;
         status.DiamondBonus_Button(4);

@@ -35,10 +35,11 @@ static class Game
         Scenes.Register();
     }
 
-    /// <summary>A new game's Main scene, past its first frame.</summary>
-    public static void NewMain()
+    /// <summary>A new game's Main scene, past its first frame; setup sets static state first.</summary>
+    public static void NewMain(Action setup = null)
     {
         Fresh();
+        setup?.Invoke();
         Player.LoadScene("Main");
         Player.Frame();
     }

@@ -8,10 +8,7 @@ public class HeroTests
     [Fact]
     public void LevelUpButtonsBuyLevelsWithCoinsUnlockHeroesAndShowThePlusPrices()
     {
-        Game.Fresh();
-        CoinGetMaster.coin = 1000;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { CoinGetMaster.coin = 1000; });
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         status.LevelUp_1_Button(1);
         Assert.True(Game.Find("MainAttackMaster.OnnaKisi_Obj").activeSelf);
@@ -37,10 +34,7 @@ public class HeroTests
     [Fact]
     public void AnUnlockedHeroMovesOutHitsTheEnemyAndComesBack()
     {
-        Game.Fresh();
-        MainStatusMaster.OnnaKisi_Level = 1;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.OnnaKisi_Level = 1; });
         Transform hero = Game.Find("MainAttackMaster.OnnaKisi_Obj").transform;
         bool movedOut = false;
         for (int frame = 0; frame < 30 * 7 && Game.Get<EnemySettingMaster>().enemy_hp_gage == 218; frame++)
@@ -58,12 +52,7 @@ public class HeroTests
     [Fact]
     public void SkillLevelsCostFortyTimesMoreUnlockIconsAndPassivesTakeEffect()
     {
-        Game.Fresh();
-        MainStatusMaster.stage = 50;
-        MainStatusMaster.MaouMusume_Attack = 1000;
-        CoinGetMaster.coin = 1815000;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.stage = 50; MainStatusMaster.MaouMusume_Attack = 1000; CoinGetMaster.coin = 1815000; });
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         status.SkillLevelUp_Button(0);
         Assert.True(status.SkillIconButton[0].interactable);
@@ -83,10 +72,7 @@ public class HeroTests
     [Fact]
     public void ASkillCastsCountsDownCoolsDownAndItsCooldownGoesOnAfterAReload()
     {
-        Game.Fresh();
-        MainStatusMaster.Skill_Level_0 = 1;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.Skill_Level_0 = 1; });
         Game.Get<MainAttackMaster>().SkillAttack_Button(0);
         Assert.Equal("00:03", Game.Text("SkillCoolDownSystem.SkillCoolDown_Text[0]"));
         Player.Run(3);
@@ -104,10 +90,7 @@ public class HeroTests
     [Fact]
     public void TheEarthSkillHitsEveryTenthOfASecondForThirtySeconds()
     {
-        Game.Fresh();
-        MainStatusMaster.stage = 100;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.stage = 100; });
         decimal hp = Game.Get<EnemySettingMaster>().enemy_hp_gage;
         Game.Get<MainAttackMaster>().SkillAttack_Button(1);
         Assert.True(Game.Find("MainAttackMaster.SkillEffect_1").activeSelf);
@@ -121,10 +104,7 @@ public class HeroTests
     [Fact]
     public void ItemsAreBoughtWithCoinsShowSoldOutAndChangeAttackSpeedAndCharge()
     {
-        Game.Fresh();
-        CoinGetMaster.coin = 800000100000m;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { CoinGetMaster.coin = 800000100000m; });
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         status.ItemGet_Button(5);
         Assert.Equal(0, MainStatusMaster._0_ItemFlag_5);

@@ -15,11 +15,7 @@ public class MovieTests
     [Fact]
     public void TheLevelBonusRaisesTheHeroWhoseNameItShows()
     {
-        Game.Fresh();
-        MainStatusMaster.Boukensya_Level = MainStatusMaster.Senshi_Level = MainStatusMaster.Kakutouka_Level = 3;
-        MainStatusMaster.Juujinzoku_Level = MainStatusMaster.Majutushi_Level = 3;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.Boukensya_Level = MainStatusMaster.Senshi_Level = MainStatusMaster.Kakutouka_Level = 3; MainStatusMaster.Juujinzoku_Level = MainStatusMaster.Majutushi_Level = 3; });
         MenuButtonSystemMaster menu = Game.Get<MenuButtonSystemMaster>();
         string offer = null;
         for (int i = 0; i < 500 && offer == null; i++)

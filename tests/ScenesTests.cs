@@ -76,11 +76,7 @@ public class ScenesTests
     [Fact]
     public void BeatingTheStage500BossFadesToTheEndingAndBackToStart()
     {
-        Game.Fresh();
-        MainStatusMaster.stage = 500;
-        EnemySettingMaster.enemy_count = 10;
-        Player.LoadScene("Main");
-        Player.Frame();
+        Game.NewMain(() => { MainStatusMaster.stage = 500; EnemySettingMaster.enemy_count = 10; });
         EnemySettingMaster enemy = Game.Get<EnemySettingMaster>();
         enemy.BossBattleStart_Button();
         Player.Run(1);
