@@ -136,7 +136,8 @@ public static class Program
     static void Show(string text)
     {
         Console.WriteLine("scene " + Player.SceneName);
-        foreach (GameObject gameObject in Player.Objects.Where(o => o.name.Contains(text)))
+        // Hidden copies in the scripts' pools are left out.
+        foreach (GameObject gameObject in Player.Objects.Where(o => o.name.Contains(text) && (o.activeSelf || !o.name.EndsWith("(Clone)"))))
         {
             string state = gameObject.name + ": " + (gameObject.activeSelf ? "active" : "hidden");
             Text label = gameObject.GetComponent<Text>();

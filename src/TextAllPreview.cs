@@ -120,8 +120,9 @@ public class TextAllPreview : MonoBehaviour
     }
     public static string PlayTimeSplit(decimal value)//以時間數值回傳遊戲時間
     {
-        decimal hour=0;
-        decimal min=0;
+        decimal hour=System.Math.Floor(value / 3600);
+        decimal min=System.Math.Floor(value % 3600 / 60);
+        value = value % 60;
         string MyText = hour.ToString("00") + ":" + min.ToString("00")+":"+ value.ToString("00");
         return MyText;
     }

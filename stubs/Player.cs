@@ -64,7 +64,6 @@ namespace UnityPlayer
             frame = 0;
             now = 0;
             Time.timeScale = 1f;
-            Time.time = 0f;
             Application.targetFrameRate = -1;
             Screen.Reset(1536, 2048);
             Online = true;
@@ -143,7 +142,6 @@ namespace UnityPlayer
             frame++;
             Time.deltaTime = 1f / FrameRate * Time.timeScale;
             now += Time.deltaTime;
-            Time.time = (float)now;
 
             Input.mouseDown = pendingTouches.Count > 0;
             Input.currentTouches = pendingTouches.ToArray();

@@ -103,10 +103,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         bool active = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -219,11 +215,6 @@ namespace UnityEngine
         public void StopCoroutine(string methodName)
         {
             Player.StopCoroutines(this, c => c.methodName == methodName);
-        }
-
-        public void StopCoroutine(Coroutine routine)
-        {
-            Player.StopCoroutines(this, c => c == routine);
         }
 
         public void StopAllCoroutines()
@@ -436,9 +427,6 @@ namespace UnityEngine
         public static float timeScale = 1f;
 
         public static float deltaTime { get; internal set; }
-
-        // Scaled time since the start, in seconds.
-        public static float time { get; internal set; }
     }
 
     public enum KeyCode

@@ -17,4 +17,11 @@ public class NumberTextTests
         Assert.Equal(shown, BigNumberUtil.ToBigNumber(number));
         Assert.Equal(shown, TextAllPreview.TextSplit(decimal.Parse(number)));
     }
+
+    [Fact]
+    public void PlayTimeSplitShowsHoursMinutesAndSeconds()
+    {
+        Assert.Equal("00:00:59", TextAllPreview.PlayTimeSplit(59));
+        Assert.Equal("01:02:05", TextAllPreview.PlayTimeSplit(3725));
+    }
 }
