@@ -148,7 +148,7 @@ public static class Program
             if (label != null)
                 state += " text=\"" + label.text.Replace("\n", "\\n") + "\"";
             if (image != null)
-                state += " fill=" + image.fillAmount.ToString("0.###", CultureInfo.InvariantCulture) + (image.sprite != null ? " sprite=" + image.sprite.name : string.Empty);
+                state += " fill=" + image.fillAmount.ToString("0.###", CultureInfo.InvariantCulture) + " color=" + image.color + (image.sprite != null ? " sprite=" + image.sprite.name : string.Empty);
             if (selectable != null)
                 state += " interactable=" + selectable.interactable.ToString().ToLowerInvariant();
             if (slider != null)
