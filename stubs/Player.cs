@@ -223,19 +223,20 @@ namespace UnityPlayer
         /// <summary>The app sent to the background (true) or brought back (false).</summary>
         public static void Pause(bool paused)
         {
-            foreach (MonoBehaviour behaviour in behaviours.ToList())
-            {
-                if (Live(behaviour))
-                    Invoke(behaviour, "OnApplicationPause", paused);
-            }
+            SendToAll("OnApplicationPause", paused);
         }
 
         public static void Quit()
         {
+            SendToAll("OnApplicationQuit");
+        }
+
+        static void SendToAll(string message, params object[] arguments)
+        {
             foreach (MonoBehaviour behaviour in behaviours.ToList())
             {
                 if (Live(behaviour))
-                    Invoke(behaviour, "OnApplicationQuit");
+                    Invoke(behaviour, message, arguments);
             }
         }
 
