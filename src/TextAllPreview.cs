@@ -27,7 +27,7 @@ public static class BigNumberUtil
             return ToBigNumber(bi, num);
         }
 
-        if (num != 0 && num % 2 == 0)
+        if (num != 0)
         {
             bi = bi + "." + setNumber.Substring(3, 3);
         }

@@ -56,7 +56,7 @@ public class HeroTests
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         status.SkillLevelUp_Button(0);
         Assert.True(status.SkillIconButton[0].interactable);
-        Assert.Equal("600K", Game.Text("MainStatusMaster.Skill_0_LevelUpMaster_Text[2]"));
+        Assert.Equal("600.000K", Game.Text("MainStatusMaster.Skill_0_LevelUpMaster_Text[2]"));
         status.SkillLevelUp_Button(6);
         Assert.Equal(0m, CoinGetMaster.coin);
         Assert.Equal(72000000m, MainStatusMaster.Skill_LevelUp_Coin_6);
