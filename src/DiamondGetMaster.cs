@@ -33,6 +33,7 @@ public class DiamondGetMaster : MonoBehaviour
         {
             DiamondGet_Obj[i] = Instantiate(DiamondGetInstantiate_Obj, transform.position, transform.rotation);
         }
+        DaiamondGet(0);
     }
 
     /// <summary>

@@ -31,10 +31,12 @@ public class ScenesTests
         Game.NewMain();
         MainStatusMaster.stage = 7;
         CoinGetMaster.coin = 12345;
+        DiamondGetMaster.diamond = 150;
         Game.Restart();
         Assert.Equal("Main", Player.SceneName);
         Assert.Equal("7", Game.Text("MainStatusMaster.Stage_Text"));
         Assert.Equal("12.345K", Game.Text("CoinGetMaster.Coin_Text"));
+        Assert.Equal("150", Game.Text("DiamondGetMaster.Diamond_Text"));
         Assert.False(Game.Find("MenuButtonSystemMaster.TutorialStartSaveNo").activeSelf);
         Assert.Empty(Player.Errors);
     }
