@@ -123,6 +123,13 @@ public static class Program
                 return;
             }
         }
+        // While a skill casts and cools down, its countdown image lies over the skill's icon.
+        GameObject cover = target == "MainAttackMaster.SkillAttack_Button" ? Player.Objects.FirstOrDefault(o => o.name == "SkillCoolDownSystem.SkillCoolDown_Obj[" + argument + "]") : null;
+        if (cover != null && cover.activeSelf)
+        {
+            Console.WriteLine(cover.name + " covers the skill icon");
+            return;
+        }
         try
         {
             method.Invoke(component, arguments);
