@@ -102,16 +102,19 @@ public class AttackDamagePreview : MonoBehaviour
 		float start_timer = 1f;
 
 		timer [textCount].Start (start_timer, null);
-		// Each call adds another Finished handler to the same reused timer, so handlers pile up
+		// The handler takes itself off the reused timer when it runs, so handlers do not pile up
 		// across reuses of a slot.
-		timer [textCount].Finished += () => {
+		System.Action hide_text = null;
+		hide_text = () => {
 			
 			// Restores the 2x base scale so an enlarged label does not stay large when the slot is
 			// reused.
 			Damage_Text_Obj [textCount].transform.localScale = new Vector3(2f , 2f , 2f);
 			Damage_Text_Obj [textCount].SetActive ( false );
+			timer [textCount].Finished -= hide_text;
 			
 		};
+		timer [textCount].Finished += hide_text;
 
 	}
 

@@ -221,6 +221,7 @@ public class CoinGetMaster : MonoBehaviour
             coinDecimal += System.Math.Floor(value / 10);
             if (coin >= 69999999999999999999999999999m)
             {
+                coinDecimal -= coin - 69999999999999999999999999999m;
                 coin = 69999999999999999999999999999m;
                 Coin_Text.text = TextAllPreview.TextSplit(69999999999999999999999999999m);
                 Coin_Text.text += "（MAX）";

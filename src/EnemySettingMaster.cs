@@ -293,13 +293,13 @@ public class EnemySettingMaster : MonoBehaviour
         BossBattleStart_UIObj.SetActive(true);
         //　ボスバトルに失敗するUIを非表示
         BossBattleFailed_UIObj.SetActive(false);
-        // There are 1801 ticks of 0.01s, since 0 is included. Each tick lasts at least one frame,
-        // so below 100 fps the limit runs past 18s.
-        int time_count = 1800;
+        // 1800 hundredths of a second, less each frame's own time, so the limit is 18s at any
+        // frame rate.
+        float time_count = 1800;
         while(time_count >=0){
-            yield return new WaitForSeconds(0.01f);
+            yield return null;
             //　時間を減らすごとに表示する
-            EnemyBossTime_Text.text = TextAllPreview.SkillCoolTimeSplit(time_count);
+            EnemyBossTime_Text.text = TextAllPreview.SkillCoolTimeSplit((int)time_count);
             //　ボスバトルが終わった時に強制的に終了する
             if(enemy_boss_battle_flag != 1){
                 // A flag of 0 means EnemyStartUp just advanced the stage after a boss kill, so the
@@ -311,7 +311,7 @@ public class EnemySettingMaster : MonoBehaviour
                 // The back button takes the same failure path as a timeout.
                 break;
             }
-            time_count--;
+            time_count -= Time.deltaTime * 100;
         }
         //　ボスから戻るボタン用のフラグを初期化して2回以上評価しない様にする
         boss_battle_back_flag = false;

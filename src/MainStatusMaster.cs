@@ -1773,7 +1773,7 @@ public class MainStatusMaster : MonoBehaviour {
 			local_coin_set += local_coin;
 		}
 		//ボタン判定
-		if (CoinGetMaster.coin >= local_coin) {
+		if (CoinGetMaster.coin >= local_coin_set) {
 			//アクティブ
 			level_plus_obj [0].SetActive (true);
 			level_plus_coin_t [0].text = TextAllPreview.TextSplit (Math.Floor(local_coin_set));
@@ -1799,7 +1799,7 @@ public class MainStatusMaster : MonoBehaviour {
 			local_coin_set += local_coin;
 		}
 		//ボタン判定
-		if (CoinGetMaster.coin >= local_coin) {
+		if (CoinGetMaster.coin >= local_coin_set) {
 			//アクティブ
 			level_plus_obj [1].SetActive (true);
 			level_plus_coin_t [1].text = TextAllPreview.TextSplit (Math.Floor(local_coin_set));

@@ -99,8 +99,8 @@ public class SaveSystemMaster : MonoBehaviour
         SavePreparation_Int(DiamondGetMaster.diamond);
         SavePreparation_Decimal(MainStatusMaster.stage);
 
-        // Volumes are written with float.ToString and read back with float.Parse, so any float
-        // text must contain no comma, which is the only field separator.
+        // Volumes are written and read back in the invariant culture, so the float text has a
+        // dot and never the comma that separates the fields.
         SavePreparation_Float(MainStatusMaster.audio_volume_BGM);
         SavePreparation_Float(MainStatusMaster.audio_volume_SE);
 
@@ -477,7 +477,7 @@ public class SaveSystemMaster : MonoBehaviour
         LoadPreparation_Int(ref DiamondGetMaster.diamond);
         LoadPreparation_Decimal(ref MainStatusMaster.stage);
 
-        // float.Parse uses the current culture, matching the float.ToString used when saving.
+        // float.Parse uses the invariant culture, matching the float.ToString used when saving.
         LoadPreparation_Float(ref MainStatusMaster.audio_volume_BGM);
         LoadPreparation_Float(ref MainStatusMaster.audio_volume_SE);
 
@@ -797,17 +797,17 @@ public class SaveSystemMaster : MonoBehaviour
     //Decimal
     private static void SavePreparation_Decimal(decimal value)
     {
-        // decimal.ToString keeps the full value as text, and decimal.Parse reads it back with the
-        // same culture rules.
-        saveDate = saveDate + value.ToString() + ",";
+        // decimal.ToString keeps the full value as text in the invariant culture, with no comma,
+        // and decimal.Parse reads it back with the same culture rules.
+        saveDate = saveDate + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
     }
 
     //FLOAT
     private static void SavePreparation_Float(float value)
     {
-        // Float text is written with the current culture, and LoadPreparation_Float reads it the
+        // Float text is written with the invariant culture, and LoadPreparation_Float reads it the
         // same way.
-        saveDate = saveDate + value.ToString() + ",";
+        saveDate = saveDate + value.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",";
     }
 
     //DateTime
@@ -824,7 +824,7 @@ public class SaveSystemMaster : MonoBehaviour
     {
         // loadCount is shared static state, reset to zero by Load. If the text has fewer fields
         // than Load asks for, indexing loadList throws.
-        value = decimal.Parse(loadList[loadCount]);
+        value = decimal.Parse(loadList[loadCount], System.Globalization.CultureInfo.InvariantCulture);
         // Moves to the next field only after a successful parse; a throw stops the whole load at
         // this field.
         loadCount++;
@@ -846,8 +846,8 @@ public class SaveSystemMaster : MonoBehaviour
     /// </summary>
     private static void LoadPreparation_Float(ref float value)
     {
-        // Parsed with the current culture, matching how the value was written.
-        value = float.Parse(loadList[loadCount]);
+        // Parsed with the invariant culture, matching how the value was written.
+        value = float.Parse(loadList[loadCount], System.Globalization.CultureInfo.InvariantCulture);
         loadCount++;
     }
 

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -34,6 +35,23 @@ public class BattleTests
         Assert.Equal("198 HP", Game.Text("EnemySettingMaster.HP_Gage_Text"));
         Assert.DoesNotContain(Player.Objects, o => o.name == "AttackDamagePreview.Instantiate_Obj(Clone)" && o.activeSelf);
         Assert.Empty(Player.Errors);
+    }
+
+    [Fact]
+    public void AReusedDamageLabelSlotKeepsOneHideHandler()
+    {
+        Game.NewMain();
+        AttackDamagePreview preview = Game.Get<AttackDamagePreview>();
+        for (int round = 0; round < 2; round++)
+        {
+            for (int i = 0; i < 50; i++)
+                preview.DamageTextSetView(10);
+            Player.Run(1.1);
+        }
+        object timer = ((System.Array)typeof(AttackDamagePreview).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview)).GetValue(0);
+        System.Delegate finished = (System.Delegate)timer.GetType().GetField("Finished", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(timer);
+        Assert.Single(finished.GetInvocationList());
+        Assert.False(Game.Find("AttackDamagePreview.Instantiate_Obj").activeSelf);
     }
 
     [Fact]
@@ -103,7 +121,9 @@ public class BattleTests
         Game.NewMain(() => { EnemySettingMaster.enemy_count = 9; });
         EnemySettingMaster enemy = Game.Get<EnemySettingMaster>();
         enemy.AttackDamage(1000);
-        Player.Run(61);
+        Player.Run(17.5);
+        Assert.False(Game.Find("EnemySettingMaster.BossBattleFailed_UIObj").activeSelf);
+        Player.Run(1);
         Assert.True(Game.Find("EnemySettingMaster.BossBattleFailed_UIObj").activeSelf);
         Assert.True(Game.Find("EnemySettingMaster.Enemy_Boss_Button_Obj[1]").activeSelf);
         Assert.Equal("218 HP", Game.Text("EnemySettingMaster.HP_Gage_Text"));

@@ -8,18 +8,21 @@ public class HeroTests
     [Fact]
     public void LevelUpButtonsBuyLevelsWithCoinsUnlockHeroesAndShowThePlusPrices()
     {
-        Game.NewMain(() => { CoinGetMaster.coin = 1000; });
+        Game.NewMain(() => { CoinGetMaster.coin = 3690; });
         MainStatusMaster status = Game.Get<MainStatusMaster>();
         status.LevelUp_1_Button(1);
         Assert.True(Game.Find("MainAttackMaster.OnnaKisi_Obj").activeSelf);
         Assert.Equal("1", Game.Text("MainStatusMaster.OnnaKisi_Level_Text"));
         Assert.Equal("220", Game.Text("MainStatusMaster.OnnaKisi_LevelUp_Coin_Text"));
-        Assert.Equal(800m, CoinGetMaster.coin);
+        Assert.Equal(3490m, CoinGetMaster.coin);
+        // The next ten levels cost 220 + 242 + ... + 514 = 3490.
         Assert.True(Game.Find("MainStatusMaster.OnnaKisi_Level_Plus[0]").activeSelf);
+        Assert.Equal("3.490K", Game.Text("MainStatusMaster.OnnaKisi_LevelUp_Coin_Plus_Text[0]"));
         Player.Run(2.1);
         Assert.False(Game.Find("MainStatusMaster.OnnaKisi_Level_Plus[0]").activeSelf);
 
         // Ten levels asked for, three paid for: 220 + 242 + 266 of the 800 coins.
+        CoinGetMaster.coin = 800;
         status.LevelUp_10_Button(1);
         Assert.Equal(4, MainStatusMaster.OnnaKisi_Level);
         Assert.Equal(72m, CoinGetMaster.coin);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityPlayer;
 using Xunit;
 
@@ -35,5 +36,34 @@ public class SaveTests
         Assert.Equal(5, MainStatusMaster.Senshi_Level);
         Assert.Equal(1, MainStatusMaster._17_ItemFlag_5);
         Assert.Equal(1, MenuButtonSystemMaster.trophy_diamond_get_flag[39]);
+    }
+
+    [Fact]
+    public void ACommaDecimalCultureSavesAndLoadsFractionsWhole()
+    {
+        CultureInfo first = CultureInfo.CurrentCulture;
+        CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        culture.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = culture;
+        try
+        {
+            Game.Fresh();
+            string dataPath = Player.DataPath;
+            MainStatusMaster.audio_volume_SE = 0.7f;
+            MainStatusMaster.OnnaKisi_Attack = 12.5m;
+            MainStatusMaster.OnnaKisi_Level = 3;
+            SaveSystemMaster.Save();
+
+            Game.Fresh();
+            Player.DataPath = dataPath;
+            SaveSystemMaster.Load();
+            Assert.Equal(0.7f, MainStatusMaster.audio_volume_SE);
+            Assert.Equal(12.5m, MainStatusMaster.OnnaKisi_Attack);
+            Assert.Equal(3, MainStatusMaster.OnnaKisi_Level);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = first;
+        }
     }
 }
