@@ -33,7 +33,7 @@ public class AttackDamagePreview : MonoBehaviour
 		
 		for ( int i = 1; i < Damage_Text_Obj.Length; i++ ) {
 			
-			Damage_Text_Obj [i] = (GameObject)Instantiate (Instantiate_Obj, transform.position, transform.rotation);
+			Damage_Text_Obj [i] = Instantiate (Instantiate_Obj, transform.position, transform.rotation);
 			Damage_Text_Obj [i].transform.SetParent( Canvas_Obj.transform , false );
 			Damage_Text [i] = Damage_Text_Obj [i].GetComponent<Text> ();
 			

@@ -106,11 +106,6 @@ public class CoinGetMaster : MonoBehaviour
         {
             decimal damage_dec = (_EnemySettingMaster.enemy_hp_gage - damage) * -1;
             damage -= damage_dec;
-
-            if(damage == 1)
-            {
-                damage = 1;
-            }
         }
         
         yield return new WaitForSeconds(2.0f);

@@ -48,7 +48,7 @@ public class FairyMasterSystem : MonoBehaviour
         }else{
             fairy_time_count = 600;
         }
-        while(fairy_time_count < (int)rand){
+        while(fairy_time_count < rand){
             yield return new WaitForSeconds(1f);
             fairy_time_count += 1;
         }

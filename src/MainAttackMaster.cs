@@ -150,7 +150,7 @@ public class MainAttackMaster : MonoBehaviour
 
     Vector2 pos;
 
-    ValviLix.UnityTimers.Timer[] timer; //タイマー
+    Timer[] timer; //タイマー
 
     public Transform Pos_Up,Pos_Low;    //ダメージテキスト座標限界値
 
@@ -176,7 +176,7 @@ public class MainAttackMaster : MonoBehaviour
         TapEffect[0] = TapEffectInstantiate_Obj;
         for (int i = 1; i < TapEffect.Length; ++i)
         {
-            TapEffect[i] = (GameObject)Instantiate(TapEffectInstantiate_Obj, transform.position, transform.rotation);
+            TapEffect[i] = Instantiate(TapEffectInstantiate_Obj, transform.position, transform.rotation);
             //2個目以降は左右反転
             if((i%2)==1)
         {
@@ -190,23 +190,23 @@ public class MainAttackMaster : MonoBehaviour
         ScreenTapEffect[0] = Instantiate_ScreenTapEffect_Obj;
         for (int i = 1; i < ScreenTapEffect.Length; ++i)
         {
-            ScreenTapEffect[i] = (GameObject)Instantiate(Instantiate_ScreenTapEffect_Obj, transform.position, transform.rotation);
+            ScreenTapEffect[i] = Instantiate(Instantiate_ScreenTapEffect_Obj, transform.position, transform.rotation);
         }
 
 
         // There is one timer per TapEffect slot. TapEffect_Active_IE indexes both arrays with the
         // same number, so both must keep the length instantiate_count.
-        timer = new ValviLix.UnityTimers.Timer[instantiate_count];
+        timer = new Timer[instantiate_count];
 
         for (int i = 0; i < instantiate_count; i++)
         {
-            timer[i] = new ValviLix.UnityTimers.Timer();
+            timer[i] = new Timer();
         }
 
         // These are the screen-space pixel positions of the two damage text bounds, taken once
         // from the main camera at start.
-        pos_0 = Camera.main.WorldToScreenPoint(new Vector3(Pos_Up.position.x, Pos_Up.position.y, Pos_Up.position.z));
-        pos_1 = Camera.main.WorldToScreenPoint(new Vector3(Pos_Low.position.x, Pos_Low.position.y, Pos_Low.position.z));
+        pos_0 = Camera.main.WorldToScreenPoint(Pos_Up.position);
+        pos_1 = Camera.main.WorldToScreenPoint(Pos_Low.position);
     }
 
     /// <summary>
@@ -232,8 +232,7 @@ public class MainAttackMaster : MonoBehaviour
         }
         // If ItemSetAttackSpeed reaches 3 or more, the lower bound drops to zero or below, and
         // WaitForSeconds then returns on the next frame.
-        float time_rand = UnityEngine.Random.Range((3.0f - MainStatusMaster.ItemSetAttackSpeed(select))/speed_rate, (6.0f - MainStatusMaster.ItemSetAttackSpeed(select))/speed_rate);
-        return time_rand;
+        return UnityEngine.Random.Range((3.0f - MainStatusMaster.ItemSetAttackSpeed(select))/speed_rate, (6.0f - MainStatusMaster.ItemSetAttackSpeed(select))/speed_rate);
     }
 
     //スキル発動ボタン
@@ -331,7 +330,7 @@ public class MainAttackMaster : MonoBehaviour
 
         // This is a local timer that nothing else holds. A second cast starts a second timer that
         // runs alongside the first, and the first timer to finish turns SkillEffect_1 off.
-        ValviLix.UnityTimers.Timer _time = new ValviLix.UnityTimers.Timer();
+        Timer _time = new Timer();
         float time = 30.0f, span = 0.1f;
         int skill_1_add_count = 0;
 
@@ -745,10 +744,9 @@ public class MainAttackMaster : MonoBehaviour
         decimal power_up = Math.Floor(MainStatusMaster.MaouMusume_Attack * MainStatusMaster.ItemSetStatus(0) * MainStatusMaster.Privilege_5_Set()*SkillAttack_4_PowerUp());
 
         bool critical_flag = false;
-        decimal critical_secondary = 0.0M;
         // A critical is detected by the floored value changing. A damage of 0 stays 0 under ×1.8,
         // so it never shows as critical. With 126, a critical gives Floor(226.8) = 226.
-        critical_secondary = Math.Floor(power_up * SkillAttack_2_Critical());
+        decimal critical_secondary = Math.Floor(power_up * SkillAttack_2_Critical());
         if (critical_secondary != power_up)
         {
             critical_flag = true;
@@ -764,7 +762,7 @@ public class MainAttackMaster : MonoBehaviour
 
         // A fresh timer replaces the one in this slot. Any handlers on the old timer remain with
         // that old instance.
-        timer[tapCount] = new ValviLix.UnityTimers.Timer();
+        timer[tapCount] = new Timer();
         // This runs 0.6 s with a tick every 0.1 s. The sprite steps 1, 2, 3 and then stays on 3
         // until the timer finishes.
         float time = 0.6f, span = 0.1f;

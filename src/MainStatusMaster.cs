@@ -1324,10 +1324,9 @@ public class MainStatusMaster : MonoBehaviour {
                 {
 					playTime_set = 7200;
                 }
-				decimal coin_get = 0m;
 				// Offline income applies only between 300 and 7200 seconds away. The second
 				// argument uses integer division, so 300 s gives 15 and the 7200 s cap gives 360.
-				coin_get = _CoinGetMaster.CoinGetMovie(10m * MainStatusMaster.stage * MainAttackMaster.SkillAttack_10(), playTime_set/20);
+				decimal coin_get = _CoinGetMaster.CoinGetMovie(10m * MainStatusMaster.stage * MainAttackMaster.SkillAttack_10(), playTime_set/20);
 				PlayNoCoin_Obj.SetActive (true);
 				PlayNoCoin_Text.text = "プレイ外で " + TextAllPreview.TextSplit (coin_get) + " コイン獲得";
 				StartCoroutine(PlayNoCoin_IE());
@@ -1336,8 +1335,7 @@ public class MainStatusMaster : MonoBehaviour {
 			// Any exception while computing the elapsed time grants the full two-hour amount, 7200
 			// / 20 = 360.
 			playTime_set = 7200;
-			decimal coin_get = 0m;
-			coin_get = _CoinGetMaster.CoinGetMovie(10m * MainStatusMaster.stage * MainAttackMaster.SkillAttack_10(), playTime_set / 20);
+			decimal coin_get = _CoinGetMaster.CoinGetMovie(10m * MainStatusMaster.stage * MainAttackMaster.SkillAttack_10(), playTime_set / 20);
 			PlayNoCoin_Obj.SetActive (true);
 			PlayNoCoin_Text.text = "プレイ外で " + TextAllPreview.TextSplit(coin_get) + " コイン獲得";
 			StartCoroutine(PlayNoCoin_IE());

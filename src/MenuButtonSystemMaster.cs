@@ -1574,7 +1574,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			if(trophy_diamond_get_flag[i+35]==0){
 				// The counter is cast to decimal for this row so it can be compared with the
 				// TrophyStatus entry.
-				if(MainStatusMaster.TrophyStatus[i+35] <= (decimal)MainStatusMaster.date_value_0){
+				if(MainStatusMaster.TrophyStatus[i+35] <= MainStatusMaster.date_value_0){
 					TrophyDiamondGetButton[i+35].interactable = true;
 					TrophyGet_Obj[i+35].SetActive(true);
 				}

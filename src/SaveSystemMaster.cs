@@ -53,10 +53,6 @@ public class SaveSystemMaster : MonoBehaviour
         {
             Save();
         }
-        else
-        {
-
-        }
     }
 
     /// <summary>
@@ -389,10 +385,8 @@ public class SaveSystemMaster : MonoBehaviour
         System.DateTime[] dayTime_Skill = new System.DateTime[6];
         // A single Now is taken once so that all six skill timestamps share the same reference
         // moment.
-        System.DateTime dayTime_Skill_v;
-
         // Each stored time is this moment moved back by the part of the cooldown already used up.
-        dayTime_Skill_v = System.DateTime.Now;
+        System.DateTime dayTime_Skill_v = System.DateTime.Now;
 
         for (int i = 0; i < 6; i++)
         {
@@ -411,8 +405,7 @@ public class SaveSystemMaster : MonoBehaviour
 
         // This value is always 1800 seconds (30 minutes) after the save moment, whatever the
         // current state. Load reads it into FullAttackModeSystem.fullAttack_dateTime.
-        System.DateTime dayTime_Fuuju = System.DateTime.Now;
-        dayTime_Fuuju = dayTime_Fuuju.AddSeconds(1800);
+        System.DateTime dayTime_Fuuju = System.DateTime.Now.AddSeconds(1800);
         // Written at this position, the 30-minute mark is what the next load sees as the end time.
         SavePreparation_DateTime(dayTime_Fuuju);
 

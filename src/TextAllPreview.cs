@@ -115,15 +115,13 @@ public class TextAllPreview : MonoBehaviour
             min += 1;       
             value -= 60;
         }
-        string a = min.ToString("00") + ":" + value.ToString("00");
-        return a;
+        return min.ToString("00") + ":" + value.ToString("00");
     }
     public static string PlayTimeSplit(decimal value)//以時間數值回傳遊戲時間
     {
         decimal hour=System.Math.Floor(value / 3600);
         decimal min=System.Math.Floor(value % 3600 / 60);
         value = value % 60;
-        string MyText = hour.ToString("00") + ":" + min.ToString("00")+":"+ value.ToString("00");
-        return MyText;
+        return hour.ToString("00") + ":" + min.ToString("00")+":"+ value.ToString("00");
     }
 }

@@ -14,10 +14,7 @@ public class TextLoadPreview
 	{
 		TextAsset txtAsset = Resources.Load( path ) as TextAsset;
 		
-		string[] newStrSplit = txtAsset.text.Split( '\n' );
-		file = new string[newStrSplit.Length];
-
-		file = newStrSplit;
+		file = txtAsset.text.Split( '\n' );
 
 	}
 }
