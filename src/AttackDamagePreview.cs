@@ -49,9 +49,9 @@ public class AttackDamagePreview : MonoBehaviour
 	
 	/// <summary>
 	/// Drops the number entirely while enemy attacks are stopped or damage text is turned off in
-	/// settings; flag enlarges it to 2.7x.
+	/// settings; critical_flag enlarges it to 2.7x.
 	/// </summary>
-	public void DamageTextSetView ( decimal damage , bool flag = false )
+	public void DamageTextSetView ( decimal damage , bool critical_flag = false )
 	{
 
 		if ( _EnemySettingMaster.enemy_attack_stop_flag == true ) {
@@ -66,11 +66,11 @@ public class AttackDamagePreview : MonoBehaviour
 
 		}
 	
-		DamageEffect_Active_IE ( damage_text_count , damage , flag );
+		DamageEffect_Active ( damage_text_count , damage , critical_flag );
 	
 	}
 	
-	void DamageEffect_Active_IE ( int textCount , decimal damage , bool flag )
+	void DamageEffect_Active ( int textCount , decimal damage , bool critical_flag )
 	{
 		// Random.Range with float arguments returns values between the two bounds whatever their
 		// order, so X falls in -300..-90 and Y in -130..130.
@@ -93,7 +93,7 @@ public class AttackDamagePreview : MonoBehaviour
 			
 		}
 		
-		if ( flag == true ) {
+		if ( critical_flag == true ) {
 			
 			Damage_Text_Obj [textCount].transform.localScale = new Vector3(2.7f , 2.7f , 2.7f);
 			

@@ -60,7 +60,7 @@ public class CoinGetMaster : MonoBehaviour
     /// Damage is limited to the enemy's remaining HP, so overkill gives no coins; the reward is a
     /// tenth of it, rounded down. For example, 95 damage against 40 HP gives 4 coins.
     /// </summary>
-    public void CoinGetSetView(decimal damage, float x, float y, bool flag = true, bool activeCoin = true) {
+    public void CoinGetSetView(decimal damage, float x, float y, bool drift_right = true, bool activeCoin = true) {
         if (_EnemySettingMaster.enemy_attack_stop_flag) return;
 
         if (_EnemySettingMaster.enemy_hp_gage < damage)
@@ -69,22 +69,22 @@ public class CoinGetMaster : MonoBehaviour
         }
         // The current pool slot is captured now, because the counter moves before the coroutine
         // ends.
-        StartCoroutine(CoinGet_Active_IE(coin_get_count, System.Math.Floor(damage/10), x, y, flag, activeCoin));
+        StartCoroutine(CoinGet_Active_IE(coin_get_count, System.Math.Floor(damage/10), x, y, drift_right, activeCoin));
     }
     /// <summary>
     /// The coin is credited only after its 2-second flight, so the total lags the hit. With
     /// activeCoin false the reward is credited without a sprite.
     /// </summary>
-    public IEnumerator CoinGet_Active_IE(int textCount, decimal damage, float x, float y, bool flag, bool activeCoin) {
+    public IEnumerator CoinGet_Active_IE(int textCount, decimal damage, float x, float y, bool drift_right, bool activeCoin) {
         if (activeCoin)
         {
-            float rand_y = 3.5f;
-            // flag sets which side the coin drifts sideways to before it flies to the counter.
-            if (!flag)
+            float rand_x = 3.5f;
+            // With drift_right false the coin drifts left before it flies to the counter.
+            if (!drift_right)
             {
-                rand_y *= -1;
+                rand_x *= -1;
             }
-            float rand = Random.Range(0.0f, rand_y);
+            float rand = Random.Range(0.0f, rand_x);
             CoinGet_Obj[textCount].SetActive(true);
             CoinGet_Obj[textCount].transform.position = new Vector3(x, y, 0);
 
@@ -128,7 +128,7 @@ public class CoinGetMaster : MonoBehaviour
         // 0.05 s give one pulse, not many.
         if (MasterCoin_UI_Obj.transform.localScale == new Vector3(1, 1, 1))
         {
-            StartCoroutine(CoinSizaUpLow());
+            StartCoroutine(CoinSizeUpLow());
             MasterAudioSet.AudioSelectGet(19);
         }
         _MenuButtonSystemMaster.MenuButtonActiveCoinDecision();
@@ -138,7 +138,7 @@ public class CoinGetMaster : MonoBehaviour
             MainStatusMaster.date_value_6 = coin;
         }
     }
-    public IEnumerator CoinSizaUpLow() {
+    public IEnumerator CoinSizeUpLow() {
         MasterCoin_UI_Obj.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
         yield return new WaitForSeconds(0.05f);
         MasterCoin_UI_Obj.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
@@ -162,8 +162,8 @@ public class CoinGetMaster : MonoBehaviour
     }
     public IEnumerator CoinGetDiamond_Active_IE(int textCount, decimal damage, float x, float y)
     {
-        float rand_y = 3.5f;
-        float rand = Random.Range(0.0f, rand_y);
+        float rand_x = 3.5f;
+        float rand = Random.Range(0.0f, rand_x);
         CoinGet_Obj[textCount].SetActive(true);
         CoinGet_Obj[textCount].transform.position = new Vector3(x, y, 0);
 
@@ -194,7 +194,7 @@ public class CoinGetMaster : MonoBehaviour
         }
         if (MasterCoin_UI_Obj.transform.localScale == new Vector3(1, 1, 1))
         {
-            StartCoroutine(CoinSizaUpLow());
+            StartCoroutine(CoinSizeUpLow());
             MasterAudioSet.AudioSelectGet(19);
         }
         _MenuButtonSystemMaster.MenuButtonActiveCoinDecision();

@@ -33,7 +33,7 @@ public class DiamondGetMaster : MonoBehaviour
         {
             DiamondGet_Obj[i] = Instantiate(DiamondGetInstantiate_Obj, transform.position, transform.rotation);
         }
-        DaiamondGet(0);
+        DiamondGet(0);
     }
 
     /// <summary>
@@ -49,9 +49,9 @@ public class DiamondGetMaster : MonoBehaviour
     }
     private IEnumerator DiamondGet_Active_IE(int textCount, int get_diamond, float x, float y)
     {
-        float rand_y = -3.5f;
+        float rand_x = -3.5f;
         // Range runs from 0 down to -3.5, so diamonds always drift left before flying.
-        float rand = Random.Range(0.0f, rand_y);
+        float rand = Random.Range(0.0f, rand_x);
         DiamondGet_Obj[textCount].SetActive(true);
         DiamondGet_Obj[textCount].transform.position = new Vector3(x, y, 0);
 
@@ -72,22 +72,22 @@ public class DiamondGetMaster : MonoBehaviour
 
         // The store count and the local count both rise by one per landed diamond.
         _ItemStoreCloudSystem.AddItemCountButton(1);
-        DaiamondGet(1);
+        DiamondGet(1);
 
         if (Diamond_Obj.transform.localScale == new Vector3(1, 1, 1))
         {
-            StartCoroutine(DiamondSizaUpLow());
+            StartCoroutine(DiamondSizeUpLow());
         }
         _MenuButtonSystemMaster.MenuButtonActiveDiamondDecision();
     }
-    private IEnumerator DiamondSizaUpLow()
+    private IEnumerator DiamondSizeUpLow()
     {
         Diamond_Obj.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
         yield return new WaitForSeconds(0.05f);
         Diamond_Obj.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
     }
 
-    public void DaiamondGet(int count)
+    public void DiamondGet(int count)
     {
         diamond += count;
 

@@ -98,16 +98,16 @@ public class FairyMasterSystem : MonoBehaviour
         //　ネット接続時は7割でコイン、3割でダイアが出る
         if(Application.internetReachability != NetworkReachability.NotReachable && _ItemStoreCloudSystem.net_setting_flag){
             if(coin_dia_rand < 7){
-                bool flag = true;
+                bool drift_right = true;
                 //　精霊ルミネアがコインを出す回数
                 for(int i=0;i<100 + MainAttackMaster.SkillAttack_8();i++){
                     int rand = Random.Range(0,2);
                     if(rand == 0){
-                        flag = true;
+                        drift_right = true;
                     }else{
-                        flag = false;
+                        drift_right = false;
                     }
-                    _CoinGetMaster.CoinGetSetView(MainStatusMaster.MaouMusume_Attack,Treasure_Chest_Obj.transform.position.x,Treasure_Chest_Obj.transform.position.y,flag,true);
+                    _CoinGetMaster.CoinGetSetView(MainStatusMaster.MaouMusume_Attack,Treasure_Chest_Obj.transform.position.x,Treasure_Chest_Obj.transform.position.y,drift_right,true);
                     yield return new WaitForSeconds(0.05f);
                 }
                 yield return new WaitForSeconds(1f);
@@ -120,16 +120,16 @@ public class FairyMasterSystem : MonoBehaviour
             }
         }
         else{
-            bool flag = true;
+            bool drift_right = true;
             //　精霊ルミネアがコインを出す回数
             for(int i=0;i<100 + MainAttackMaster.SkillAttack_8();i++){
                 int rand = Random.Range(0,2);
                 if(rand == 0){
-                    flag = true;
+                    drift_right = true;
                 }else{
-                    flag = false;
+                    drift_right = false;
                 }
-                _CoinGetMaster.CoinGetSetView(MainStatusMaster.MaouMusume_Attack,Treasure_Chest_Obj.transform.position.x,Treasure_Chest_Obj.transform.position.y,flag,true);
+                _CoinGetMaster.CoinGetSetView(MainStatusMaster.MaouMusume_Attack,Treasure_Chest_Obj.transform.position.x,Treasure_Chest_Obj.transform.position.y,drift_right,true);
                 yield return new WaitForSeconds(0.05f);
             }
             yield return new WaitForSeconds(1f);

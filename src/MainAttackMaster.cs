@@ -194,7 +194,7 @@ public class MainAttackMaster : MonoBehaviour
         }
 
 
-        // There is one timer per TapEffect slot. TapEffect_Active_IE indexes both arrays with the
+        // There is one timer per TapEffect slot. TapEffect_Active indexes both arrays with the
         // same number, so both must keep the length instantiate_count.
         timer = new Timer[instantiate_count];
 
@@ -345,7 +345,7 @@ public class MainAttackMaster : MonoBehaviour
             // on.
             if(skill_1_add_count%10==0)
             {
-                SkillAttack_Add_1_IE();
+                SkillAttack_Add_1();
             }
     };
         _time.Finished += () => {
@@ -395,7 +395,7 @@ public class MainAttackMaster : MonoBehaviour
     /// Extra burst for the earth skill. It gives SkillMultiple_1 plain hero hits with coins at the
     /// origin and no damage text. If SkillMultiple_1 is zero or less, the loop does nothing.
     /// </summary>
-    void SkillAttack_Add_1_IE()   //スキル1追加
+    void SkillAttack_Add_1()   //スキル1追加
     {
         for (int i=0; i<MainStatusMaster.SkillMultiple_1;i++)
         {
@@ -706,7 +706,7 @@ public class MainAttackMaster : MonoBehaviour
         MasterAudioSet.AudioSelectGet(0);
 
 
-        TapEffect_Active_IE(tap_attack_effect_count);            
+        TapEffect_Active(tap_attack_effect_count);            
         _FullAttackModeSystem.ComboAttackSet();
 
         if (MainStatusMaster.date_value_1 < 69999999999999999999999999999M)
@@ -721,7 +721,7 @@ public class MainAttackMaster : MonoBehaviour
     /// One hero tap hit in slot tapCount. It takes the base attack, scales it by the item,
     /// privilege and skill 4 multipliers, and floors the result. A critical roll may then raise it.
     /// </summary>
-    void TapEffect_Active_IE(int tapCount)
+    void TapEffect_Active(int tapCount)
     {
         float x = UnityEngine.Random.Range(-2.5f, -0.7f);
         float y = UnityEngine.Random.Range(-0.8f, 1.0f);

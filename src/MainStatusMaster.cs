@@ -1311,12 +1311,12 @@ public class MainStatusMaster : MonoBehaviour {
 		// Elapsed time is truncated to whole seconds. A clock moved backwards gives a negative
 		// value, which stays below 300 and grants nothing.
 		int playTime_set = 0;
-		TimeSpan playTime_Vory;
+		TimeSpan playTime_span;
 		try {
 			//経過時間(TimeSpan型)
-			playTime_Vory = playTime_update - playTime_coin_get;
+			playTime_span = playTime_update - playTime_coin_get;
 			//秒単位の整数値で比較する
-			playTime_set = (int)playTime_Vory.TotalSeconds;
+			playTime_set = (int)playTime_span.TotalSeconds;
 			//5分以下では獲得しない
 			if (playTime_set >= 300) {
 				//最大2時間までしか獲得できない

@@ -1031,11 +1031,11 @@ public class MenuButtonSystemMaster : MonoBehaviour
 	/// Steps the page of the current menu by +1 or -1. No bounds check is made here; ArrowButtonSet
 	/// hides the arrow at each end, and that keeps the page within range.
 	/// </summary>
-	private void MenuSelectSetView(bool flag)
+	private void MenuSelectSetView(bool right)
 	{
 		int select = 1;
 		
-		if(flag)
+		if(right)
 		{
 			select = 1;
 		}
@@ -1050,31 +1050,31 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			level_page_count = level_page_count + select;
 			PageText_Text.text = (level_page_count+1) + " / " + (level_page_count_max+1);
 			ArrowButtonSet(level_page_count, level_page_count_max);
-			MenuSelectActiveSet(Menu_00, level_page_count, level_page_count_max, flag);
+			MenuSelectActiveSet(Menu_00, level_page_count, level_page_count_max, right);
 			break;
 		case MenuScene.Skill:
 			skill_page_count = skill_page_count + select;
 			PageText_Text.text = (skill_page_count+1) + " / " + (skill_page_count_max+1);
 			ArrowButtonSet(skill_page_count, skill_page_count_max);
-			MenuSelectActiveSet(Menu_01, skill_page_count, skill_page_count_max, flag);
+			MenuSelectActiveSet(Menu_01, skill_page_count, skill_page_count_max, right);
 			break;
 		case MenuScene.Item:
 			item_page_count = item_page_count + select;
 			PageText_Text.text = (item_page_count+1) + " / " + (item_page_count_max+1);
 			ArrowButtonSet(item_page_count, item_page_count_max);
-			MenuSelectActiveSet(Menu_02, item_page_count, item_page_count_max, flag);
+			MenuSelectActiveSet(Menu_02, item_page_count, item_page_count_max, right);
 			break;
 		case MenuScene.Privilege:
 			privilege_page_count = privilege_page_count + select;
 			PageText_Text.text = (privilege_page_count+1) + " / " + (privilege_page_count_max+1);
 			ArrowButtonSet(privilege_page_count, privilege_page_count_max);
-			MenuSelectActiveSet(Menu_03, privilege_page_count, privilege_page_count_max, flag);
+			MenuSelectActiveSet(Menu_03, privilege_page_count, privilege_page_count_max, right);
 			break;
 		case MenuScene.Date:
 			date_page_count = date_page_count + select;
 			PageText_Text.text = (date_page_count+1) + " / " + (date_page_count_max+1);
 			ArrowButtonSet(date_page_count, date_page_count_max);
-			MenuSelectActiveSet(Menu_04, date_page_count, date_page_count_max, flag);
+			MenuSelectActiveSet(Menu_04, date_page_count, date_page_count_max, right);
 			break;
 		case MenuScene.Other:
 			
@@ -1120,13 +1120,13 @@ public class MenuButtonSystemMaster : MonoBehaviour
 	/// Only the new page and the one just left are toggled. Going right hides page-1; going left
 	/// hides page+1, unless already at max.
 	/// </summary>
-	private void MenuSelectActiveSet(GameObject[] Obj, int page, int page_max, bool flag)
+	private void MenuSelectActiveSet(GameObject[] Obj, int page, int page_max, bool right)
 	{
-		if(flag){
+		if(right){
 			Obj[page].SetActive(true);
 			if(page != 0)Obj[page-1].SetActive(false);
 		}
-		else if(!flag){
+		else if(!right){
 			Obj[page].SetActive(true);
 			if(page != page_max) Obj[page+1].SetActive(false);
 		}
@@ -1389,7 +1389,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			case 25:
 			case 30:
 			case 35:
-				_DiamondGetMaster.DaiamondGet(5);
+				_DiamondGetMaster.DiamondGet(5);
 				break;
 			case 1: 
 			case 6:
@@ -1399,7 +1399,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			case 26:
 			case 31:
 			case 36:
-				_DiamondGetMaster.DaiamondGet(15);
+				_DiamondGetMaster.DiamondGet(15);
 				break;
 			case 2: 
 			case 7:
@@ -1409,7 +1409,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			case 27:
 			case 32:
 			case 37:
-				_DiamondGetMaster.DaiamondGet(30);
+				_DiamondGetMaster.DiamondGet(30);
 				break;
 			case 3: 
 			case 8:
@@ -1419,7 +1419,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			case 28:
 			case 33:
 			case 38:
-				_DiamondGetMaster.DaiamondGet(50);
+				_DiamondGetMaster.DiamondGet(50);
 				break;
 			case 4: 
 			case 9:
@@ -1429,7 +1429,7 @@ public class MenuButtonSystemMaster : MonoBehaviour
 			case 29:
 			case 34:
 			case 39:
-				_DiamondGetMaster.DaiamondGet(100);
+				_DiamondGetMaster.DiamondGet(100);
 				break;
 			}
 			

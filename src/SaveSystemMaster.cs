@@ -405,17 +405,17 @@ public class SaveSystemMaster : MonoBehaviour
 
         // This value is always 1800 seconds (30 minutes) after the save moment, whatever the
         // current state. Load reads it into FullAttackModeSystem.fullAttack_dateTime.
-        System.DateTime dayTime_Fuuju = System.DateTime.Now.AddSeconds(1800);
+        System.DateTime dayTime_FullAttack = System.DateTime.Now.AddSeconds(1800);
         // Written at this position, the 30-minute mark is what the next load sees as the end time.
-        SavePreparation_DateTime(dayTime_Fuuju);
+        SavePreparation_DateTime(dayTime_FullAttack);
 
         // movie_icon_idle_time is written between the two timestamps, and Load keeps the same
         // order.
         SavePreparation_Int(MenuButtonSystemMaster.movie_icon_idle_time);
 
         // The save moment itself; Load reads it into MainStatusMaster.playTime_coin_get.
-        System.DateTime dayTime_01 = System.DateTime.Now;
-        SavePreparation_DateTime(dayTime_01);
+        System.DateTime dayTime_Save = System.DateTime.Now;
+        SavePreparation_DateTime(dayTime_Save);
 
         // The two privilege flags are the last fields, so new fields appended after them leave all
         // earlier positions unchanged.
