@@ -185,9 +185,9 @@ public class EnemySettingMaster : MonoBehaviour
             }
             //　ステージ501になったら
             if(MainStatusMaster.stage == 501){
-                var scene_r = ScreenFadeManager.Instance;
+                var screenFadeManager = ScreenFadeManager.Instance;
                 //　白くなってエンドロールへ
-                scene_r.FadeOut(6f, Color.white, () => {
+                screenFadeManager.FadeOut(6f, Color.white, () => {
                     //　セーブを保存してロード。
                     SaveSystemMaster.Save();
                     SceneManager.LoadScene("End");

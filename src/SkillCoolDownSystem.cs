@@ -102,7 +102,7 @@ public class SkillCoolDownSystem : MonoBehaviour
             skill_cool_down_time_set[value] += 1;
         }
         // Cleanup runs both when the time runs out and when a reset breaks the loop.
-        skill_invocation_flag_count_set -= 1; ;
+        skill_invocation_flag_count_set -= 1;
         skill_cool_down_time_set[value] = 0;
         skill_check_flag[value] = 0;
         _MenuButtonSystemMaster.MenuButtonActiveDiamondDecision();
@@ -122,11 +122,11 @@ public class SkillCoolDownSystem : MonoBehaviour
         DateTime dateTime_now = System.DateTime.Now;//取現在時間
         TimeSpan timeSpan;
         double dateTime_minus;
-        int[] s = { MainStatusMaster.Skill_Level_0, MainStatusMaster.Skill_Level_1, MainStatusMaster.Skill_Level_2, MainStatusMaster.Skill_Level_3, MainStatusMaster.Skill_Level_4, MainStatusMaster.Skill_Level_5 };
+        int[] skill_level = { MainStatusMaster.Skill_Level_0, MainStatusMaster.Skill_Level_1, MainStatusMaster.Skill_Level_2, MainStatusMaster.Skill_Level_3, MainStatusMaster.Skill_Level_4, MainStatusMaster.Skill_Level_5 };
         for (int i = 0; i < 6; i++)
         {
             // Level 0 marks a locked skill; its icon and timer are left alone.
-            if (s[i] != 0)
+            if (skill_level[i] != 0)
             {
                 _MainStatusMaster.SkillIconButton[i].interactable = true;
                 if (skill_check_flag[i] != 0)
