@@ -945,8 +945,7 @@ public class MainStatusMaster : MonoBehaviour {
 		// vSync must be off for targetFrameRate to take effect.
 		QualitySettings.vSyncCount = 0;
 		Application.targetFrameRate = 30;
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen awake while idle.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Run in Awake so the enumerators exist before Start spawns unlocked heroes.
 		ColStop_Set();
 		DOTween.Init();
